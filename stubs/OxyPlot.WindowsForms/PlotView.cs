@@ -72,18 +72,19 @@ namespace OxyPlot.WindowsForms
 
         public override void DrawPolygon(IList<ScreenPoint> points, OxyColor fill, OxyColor stroke, double thickness, double[] dashArray, LineJoin lineJoin, bool aliased)
         {
+            var screen = ToPoints(points);
             if (fill.IsVisible())
             {
                 using (var brush = new SolidBrush(ToColor(fill)))
                 {
-                    graphics.FillPolygon(brush, ToPoints(points));
+                    graphics.FillPolygon(brush, screen);
                 }
             }
             if (stroke.IsVisible() && thickness > 0)
             {
                 using (var pen = new Pen(ToColor(stroke), (float)thickness))
                 {
-                    graphics.DrawPolygon(pen, ToPoints(points));
+                    graphics.DrawPolygon(pen, screen);
                 }
             }
         }
